@@ -625,7 +625,7 @@ namespace WindowsFormsApplication1
                             tmrDraw.Enabled = true;
                         }
                         // A character past the bottom row wraps to the top of the next column.
-                        if (fintMojiPos >= fintMojiMax)
+                        if (fintMojiPos >= fintMojiMax - 1)
                         {
                             fintMojiPos = -1;
                             fintLinePos++;
