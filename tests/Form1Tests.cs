@@ -29,12 +29,17 @@ namespace WindowsFormsApplication1.Tests
         static void Tick(Form1 f, string name) => Call(f, name + "_Tick", null, EventArgs.Empty);
         static void Raise(Control c, string name, EventArgs e) => typeof(Control).GetMethod(name, All).Invoke(c, new object[] { e });
 
+        static void ClearBoard(Form1 f)
+        {
+            using (Graphics g = Graphics.FromImage(Field<Bitmap>(f, "fbmpScr")))
+                g.Clear(Color.White);
+        }
+
         static Form1 Loaded()
         {
             Form1 f = new Form1();
             Call(f, "Form1_Load", null, EventArgs.Empty);
-            using (Graphics g = Graphics.FromImage(Field<Bitmap>(f, "fbmpScr")))
-                g.Clear(Color.White);
+            ClearBoard(f);
             return f;
         }
 
@@ -83,9 +88,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Start_LoadFillsTheGlyphsSizesTheGridAndRunsOnlyTheMainTimer()
         {
-            Form1 f = new Form1();
-            Call(f, "Form1_Load", null, EventArgs.Empty);
-
+            Form1 f = Loaded();
             Bitmap[] bmpMoji = Field<Bitmap[]>(f, "fbmpMoji");
             for (int i = 0; i <= 80; i++)
                 Assert.NotNull(bmpMoji[i]);
@@ -275,8 +278,7 @@ namespace WindowsFormsApplication1.Tests
             var cases = new[] { (true, true, 17, 30, 18, 30), (true, false, 42, 30, 41, 30), (false, true, 30, 17, 30, 18), (false, false, 30, 42, 30, 41) };
             foreach (var (blnHol, blnSeq, xIn, yIn, xOut, yOut) in cases)
             {
-                using (Graphics g = Graphics.FromImage(Field<Bitmap>(f, "fbmpScr")))
-                    g.Clear(Color.White);
+                ClearBoard(f);
                 Call(f, "DrawMoji", bmpPart, blnHol, blnSeq, 2);
                 Assert.Equal(Color.Red.ToArgb(), Board(f, xIn, yIn).ToArgb());
                 Assert.Equal(Color.White.ToArgb(), Board(f, xOut, yOut).ToArgb());
