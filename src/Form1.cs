@@ -80,6 +80,8 @@ namespace WindowsFormsApplication1
             Point[] pntYMin = new Point[intCnt]; ;
 
             Bitmap bmpMoji = new Bitmap(WindowsFormsApplication1.Properties.Resources.白);
+            // Every branch below replaces it.
+            bmpMoji.Dispose();
 
             if (getChar == fstrValPage)
             {
@@ -135,6 +137,8 @@ namespace WindowsFormsApplication1
 
             for (int intCntN = 0; intCntN < intCnt; intCntN++)
             {
+                if (fbmpDrawMoji[intCntN] != null)
+                    fbmpDrawMoji[intCntN].Dispose();
                 fbmpDrawMoji[intCntN] = new Bitmap(bmpMoji.Width, bmpMoji.Height);
                 blnIti[intCntN] = false;
                 fblnDrawHol[intCntN] = false;
@@ -335,6 +339,8 @@ namespace WindowsFormsApplication1
                 bmpT.MakeTransparent(Color.White);
                 Graphics g = Graphics.FromImage(fbmpMoji[intCntD]);
                 g.DrawImage(bmpT, 0, 0, bmpT.Width, bmpT.Height);
+                g.Dispose();
+                bmpT.Dispose();
             }
             // Slots 65 to 69 are voiced versions of slots 25 to 29.
             for (int intCnt = 0; intCnt < 5; intCnt++)
@@ -346,6 +352,8 @@ namespace WindowsFormsApplication1
                 bmpT.MakeTransparent(Color.White);
                 Graphics g = Graphics.FromImage(fbmpMoji[intCntD]);
                 g.DrawImage(bmpT, 0, 0, bmpT.Width, bmpT.Height);
+                g.Dispose();
+                bmpT.Dispose();
 
             }
 
@@ -359,6 +367,8 @@ namespace WindowsFormsApplication1
                 bmpT.MakeTransparent(Color.White);
                 Graphics g = Graphics.FromImage(fbmpMoji[intCntD]);
                 g.DrawImage(bmpT, 0, 0, bmpT.Width, bmpT.Height);
+                g.Dispose();
+                bmpT.Dispose();
 
             }
             // Slots 75 to 79 are small forms of slots 35 to 39, drawn at 80% size and shifted 20%
@@ -371,6 +381,8 @@ namespace WindowsFormsApplication1
                 Bitmap bmpT = new Bitmap(fbmpMoji[intCntS]);
                 Graphics g = Graphics.FromImage(fbmpMoji[intCntD]);
                 g.DrawImage(bmpT, 0.2f * bmpT.Width, 0.2f * bmpT.Height, 0.8f * bmpT.Width, 0.8f * bmpT.Height);
+                g.Dispose();
+                bmpT.Dispose();
             }
             // Slot 80 is a small form of slot 17, made the same way.
             fbmpMoji[80] = new Bitmap(fbmpMoji[0].Width, fbmpMoji[0].Height);
@@ -378,6 +390,7 @@ namespace WindowsFormsApplication1
             Graphics g2 = Graphics.FromImage(fbmpMoji[80]);
             g2.DrawImage(bmp, 0.2f * bmp.Width, 0.2f * bmp.Height, 0.8f * bmp.Width, 0.8f * bmp.Height);
             g2.Dispose();
+            bmp.Dispose();
 
             Bitmap bmpColor = new Bitmap(global::WindowsFormsApplication1.Properties.Resources.色);
             fclrEdt = new Color[bmpColor.Width];
@@ -639,6 +652,9 @@ namespace WindowsFormsApplication1
                 // then reading continues.
                 if (fintLinePos >= fintLineMax)
                 {
+                    // A character whose draw the wipe cancels is read again after it.
+                    if (tmrDraw.Enabled)
+                        fintTextPos--;
                     MakeRakugaki(fstrValPage, this.getBordColor(fintPageCnt));
                     fintTimeCnt = 0;
                     fintMojiPos = 0;

@@ -218,6 +218,15 @@ namespace WindowsFormsApplication1.Tests
                 StepUntilReading(f);
                 Assert.Equal(Color.Black.ToArgb(), Board(f, f.ClientSize.Width - 32, 32).ToArgb());
                 Assert.Equal((4, -1, 0), (Field<int>(f, "fintTextPos"), Field<int>(f, "fintMojiPos"), Field<int>(f, "fintLinePos")));
+
+                // い wraps past the last column: after the wipe it is read again and drawn at the top of column 0.
+                SetField(f, "fintMojiPos", 1);
+                SetField(f, "fintLinePos", 2);
+                Tick(f, "tmrRead");
+                StepUntilReading(f);
+                Tick(f, "tmrRead");
+                Assert.True(Tmr(f, "tmrDraw").Enabled);
+                Assert.Equal((5, 0, 0), (Field<int>(f, "fintTextPos"), Field<int>(f, "fintMojiPos"), Field<int>(f, "fintLinePos")));
             }
             finally
             {
