@@ -10,7 +10,7 @@ namespace WindowsFormsApplication1
         // 　 skips a cell and 行 starts the next column.
         public static String pstrText = "いろはにほへと　ちりぬるを行わかよたれそ　つねならむ";
         // Units of 10 ms: 5 gives a 50 ms tick.
-        public static int pintInteval = 5;
+        public static int pintInterval = 5;
 
         // HKEY_CURRENT_USER\Software\WindowsFormsApplication1, two string values.
         public static String pstrRegKey = @"Software\WindowsFormsApplication1";

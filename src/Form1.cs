@@ -408,7 +408,7 @@ namespace WindowsFormsApplication1
         /// Board colour for each page's wipe. It cycles every 4 pages and pairs with getPenColor,
         /// so the text contrasts with the board.
         /// </summary>
-        private Color getBordColor(int getPageCnt)
+        private Color getBoardColor(int getPageCnt)
         {
             switch (getPageCnt % 4)
             {
@@ -442,7 +442,7 @@ namespace WindowsFormsApplication1
         {
             // Built-in defaults apply when the registry key is missing.
             fstrText = Class1.pstrText;
-            int intInterval = Class1.pintInteval;
+            int intInterval = Class1.pintInterval;
 
             RegistryKey key = Registry.CurrentUser.OpenSubKey(Class1.pstrRegKey, false);
             if (key != null)
@@ -475,17 +475,17 @@ namespace WindowsFormsApplication1
 
             // The primary screen is frozen once at start-up. All writing is drawn into this
             // bitmap, so marks build up until a wipe covers them.
-            Rectangle rrectCaptureRectangle = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
-            fbmpScr = new Bitmap(rrectCaptureRectangle.Width, rrectCaptureRectangle.Height);
+            Rectangle rectCapture = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
+            fbmpScr = new Bitmap(rectCapture.Width, rectCapture.Height);
             {
                 Graphics g = Graphics.FromImage(fbmpScr);
                 try
                 {
                     g.CopyFromScreen(
-                        rrectCaptureRectangle.X,
-                        rrectCaptureRectangle.Y,
+                        rectCapture.X,
+                        rectCapture.Y,
                         0, 0,
-                        rrectCaptureRectangle.Size,
+                        rectCapture.Size,
                         CopyPixelOperation.SourceCopy);
                 }
                 finally
@@ -527,7 +527,7 @@ namespace WindowsFormsApplication1
         /// Writing is vertical, with columns running right to left. For a 1920 px wide screen and
         /// 64 px glyphs, column 2 starts at x = 1920 - 64*3 = 1728, and row 3 starts at y = 192.
         /// </summary>
-        private Point GetDarwPoint(int getMojiCnt, int getLineCnt)
+        private Point GetDrawPoint(int getMojiCnt, int getLineCnt)
         {
             Point pntDraw = new Point(this.ClientSize.Width - fbmpMoji[0].Width * (getLineCnt + 1), fbmpMoji[0].Height * getMojiCnt);
             return pntDraw;
@@ -602,7 +602,7 @@ namespace WindowsFormsApplication1
                 if (fstrText.Substring(fintTextPos, 1) == fstrValPage)
                 {
 
-                    MakeRakugaki(fstrValPage, this.getBordColor(fintPageCnt));
+                    MakeRakugaki(fstrValPage, this.getBoardColor(fintPageCnt));
                     fintTimeCnt = 0;
                     fintMojiPos = 0;
                     // fintPageCnt still holds the old page here. Even pages start the wipe at
@@ -655,7 +655,7 @@ namespace WindowsFormsApplication1
                     // A character whose draw the wipe cancels is read again after it.
                     if (tmrDraw.Enabled)
                         fintTextPos--;
-                    MakeRakugaki(fstrValPage, this.getBordColor(fintPageCnt));
+                    MakeRakugaki(fstrValPage, this.getBoardColor(fintPageCnt));
                     fintTimeCnt = 0;
                     fintMojiPos = 0;
                     if (fintPageCnt % 2 == 0)
@@ -686,11 +686,11 @@ namespace WindowsFormsApplication1
             // resumes.
             int intStopTime = fintDrawPart * 10;
 
-            fpntDraw = this.GetDarwPoint(fintMojiPos, fintLinePos);
+            fpntDraw = this.GetDrawPoint(fintMojiPos, fintLinePos);
             if (fintTimeCnt < intStopTime)
             {
-                int aaa = fintTimeCnt / 10;
-                DrawMoji(fbmpDrawMoji[aaa], fblnDrawHol[aaa], fblnDrawSeq[aaa], fintTimeCnt % 10);
+                int intPart = fintTimeCnt / 10;
+                DrawMoji(fbmpDrawMoji[intPart], fblnDrawHol[intPart], fblnDrawSeq[intPart], fintTimeCnt % 10);
                 pictureBox1.Invalidate();
                 fintTimeCnt++;
             }
@@ -712,9 +712,9 @@ namespace WindowsFormsApplication1
 
             if (fintTimeCnt < intStopTime)
             {
-                fpntDraw = this.GetDarwPoint(fintMojiPos, fintLinePos);
-                int aaa = fintTimeCnt / 10;
-                DrawMoji(fbmpDrawMoji[aaa], fblnDrawHol[aaa], fblnDrawSeq[aaa], fintTimeCnt % 10);
+                fpntDraw = this.GetDrawPoint(fintMojiPos, fintLinePos);
+                int intPart = fintTimeCnt / 10;
+                DrawMoji(fbmpDrawMoji[intPart], fblnDrawHol[intPart], fblnDrawSeq[intPart], fintTimeCnt % 10);
                 pictureBox1.Invalidate();
                 fintTimeCnt++;
             }

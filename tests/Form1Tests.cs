@@ -112,7 +112,7 @@ namespace WindowsFormsApplication1.Tests
                 Form1 f = Loaded();
                 Assert.Equal(Class1<string>("pstrText") + "頁", Field<string>(f, "fstrText"));
                 foreach (string name in new[] { "tmrMain", "tmrRead", "tmrDraw", "tmrPage" })
-                    Assert.Equal(Class1<int>("pintInteval") * 10, Tmr(f, name).Interval);
+                    Assert.Equal(Class1<int>("pintInterval") * 10, Tmr(f, name).Interval);
 
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(strKey))
                 {
@@ -300,9 +300,9 @@ namespace WindowsFormsApplication1.Tests
             Form1 f = new Form1();
             for (int i = 0; i < 4; i++)
             {
-                Assert.Equal(Call(f, "getBordColor", i), Call(f, "getBordColor", i + 4));
+                Assert.Equal(Call(f, "getBoardColor", i), Call(f, "getBoardColor", i + 4));
                 Assert.Equal(Call(f, "getPenColor", i), Call(f, "getPenColor", i + 4));
-                Assert.NotEqual(Call(f, "getBordColor", i), Call(f, "getBordColor", i + 1));
+                Assert.NotEqual(Call(f, "getBoardColor", i), Call(f, "getBoardColor", i + 1));
                 Assert.NotEqual(Call(f, "getPenColor", i), Call(f, "getPenColor", i + 1));
             }
         }
