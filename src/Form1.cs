@@ -74,10 +74,10 @@ namespace WindowsFormsApplication1
             // 9 pixels wide.
             int intCnt = 9;
             bool[] blnIti = new bool[intCnt];
-            Point[] pntXMax = new Point[intCnt]; ;
-            Point[] pntYMax = new Point[intCnt]; ;
             Point[] pntXMin = new Point[intCnt]; ;
             Point[] pntYMin = new Point[intCnt]; ;
+            Point[] pntXMax = new Point[intCnt]; ;
+            Point[] pntYMax = new Point[intCnt]; ;
 
             Bitmap bmpMoji = new Bitmap(WindowsFormsApplication1.Properties.Resources.白);
             // Every branch below replaces it.
@@ -143,17 +143,16 @@ namespace WindowsFormsApplication1
                 blnIti[intCntN] = false;
                 fblnDrawHol[intCntN] = false;
                 fblnDrawSeq[intCntN] = true;
-                // Despite their names, pntXMax keeps the leftmost pixel and pntXMin the rightmost.
-                // Likewise pntYMax keeps the topmost and pntYMin the bottommost. Starting at 9999
+                // Each stroke's leftmost, rightmost, topmost and bottommost pixel. Starting at 9999
                 // and 0 lets the first matching pixel replace them.
-                pntXMax[intCntN].X = 9999;
-                pntXMax[intCntN].Y = 9999;
-                pntXMin[intCntN].X = 0;
-                pntXMin[intCntN].Y = 0;
-                pntYMax[intCntN].X = 9999;
-                pntYMax[intCntN].Y = 9999;
-                pntYMin[intCntN].X = 0;
-                pntYMin[intCntN].Y = 0;
+                pntXMin[intCntN].X = 9999;
+                pntXMin[intCntN].Y = 9999;
+                pntXMax[intCntN].X = 0;
+                pntXMax[intCntN].Y = 0;
+                pntYMin[intCntN].X = 9999;
+                pntYMin[intCntN].Y = 9999;
+                pntYMax[intCntN].X = 0;
+                pntYMax[intCntN].Y = 0;
             }
 
             fintDrawPart = 0;
@@ -170,25 +169,25 @@ namespace WindowsFormsApplication1
                         {
                             fbmpDrawMoji[fintDrawPart].SetPixel(intCntj, intCntk, getColor);
                             blnIti[fintDrawPart] = true;
-                            if (pntXMax[fintDrawPart].X > intCntj)
-                            {
-                                pntXMax[fintDrawPart].X = intCntj;
-                                pntXMax[fintDrawPart].Y = intCntk;
-                            }
-                            if (pntYMax[fintDrawPart].Y > intCntk)
-                            {
-                                pntYMax[fintDrawPart].X = intCntj;
-                                pntYMax[fintDrawPart].Y = intCntk;
-                            }
-                            if (pntXMin[fintDrawPart].X < intCntj)
+                            if (pntXMin[fintDrawPart].X > intCntj)
                             {
                                 pntXMin[fintDrawPart].X = intCntj;
                                 pntXMin[fintDrawPart].Y = intCntk;
                             }
-                            if (pntYMin[fintDrawPart].Y < intCntk)
+                            if (pntYMin[fintDrawPart].Y > intCntk)
                             {
                                 pntYMin[fintDrawPart].X = intCntj;
                                 pntYMin[fintDrawPart].Y = intCntk;
+                            }
+                            if (pntXMax[fintDrawPart].X < intCntj)
+                            {
+                                pntXMax[fintDrawPart].X = intCntj;
+                                pntXMax[fintDrawPart].Y = intCntk;
+                            }
+                            if (pntYMax[fintDrawPart].Y < intCntk)
+                            {
+                                pntYMax[fintDrawPart].X = intCntj;
+                                pntYMax[fintDrawPart].Y = intCntk;
                             }
                         }
                     }
@@ -206,7 +205,7 @@ namespace WindowsFormsApplication1
                     fblnDrawHol[intCntm] = false;
                     // A stroke whose X span is wider than its Y span is revealed horizontally. A
                     // tie is revealed vertically.
-                    if ((pntXMin[intCntm].X - pntXMax[intCntm].X) > (pntYMin[intCntm].Y - pntYMax[intCntm].Y))
+                    if ((pntXMax[intCntm].X - pntXMin[intCntm].X) > (pntYMax[intCntm].Y - pntYMin[intCntm].Y))
                     {
                         fblnDrawHol[intCntm] = true;
                     }
@@ -217,18 +216,18 @@ namespace WindowsFormsApplication1
                         // Squared distances from the last pen position to each end of the stroke.
                         // The nearer end becomes the starting end, and the opposite end becomes
                         // the new pen position.
-                        double dblMax = Math.Pow(pntXMax[intCntm].X - pntDraw.X, 2) + Math.Pow(pntXMax[intCntm].Y - pntDraw.Y, 2);
                         double dblMin = Math.Pow(pntXMin[intCntm].X - pntDraw.X, 2) + Math.Pow(pntXMin[intCntm].Y - pntDraw.Y, 2);
-                        if (dblMax < dblMin)
+                        double dblMax = Math.Pow(pntXMax[intCntm].X - pntDraw.X, 2) + Math.Pow(pntXMax[intCntm].Y - pntDraw.Y, 2);
+                        if (dblMin < dblMax)
                         {
                             fblnDrawSeq[intCntm] = true;
                         }
                     }
                     else
                     {
-                        double dblMax = Math.Pow(pntYMax[intCntm].X - pntDraw.X, 2) + Math.Pow(pntYMax[intCntm].Y - pntDraw.Y, 2);
                         double dblMin = Math.Pow(pntYMin[intCntm].X - pntDraw.X, 2) + Math.Pow(pntYMin[intCntm].Y - pntDraw.Y, 2);
-                        if (dblMax < dblMin)
+                        double dblMax = Math.Pow(pntYMax[intCntm].X - pntDraw.X, 2) + Math.Pow(pntYMax[intCntm].Y - pntDraw.Y, 2);
+                        if (dblMin < dblMax)
                         {
                             fblnDrawSeq[intCntm] = true;
                         }
@@ -238,26 +237,26 @@ namespace WindowsFormsApplication1
                     {
                         if (fblnDrawSeq[intCntm])
                         {
-                            pntDraw.X = pntXMin[intCntm].X;
-                            pntDraw.Y = pntXMin[intCntm].Y;
+                            pntDraw.X = pntXMax[intCntm].X;
+                            pntDraw.Y = pntXMax[intCntm].Y;
                         }
                         else
                         {
-                            pntDraw.X = pntXMax[intCntm].X;
-                            pntDraw.Y = pntXMax[intCntm].Y;
+                            pntDraw.X = pntXMin[intCntm].X;
+                            pntDraw.Y = pntXMin[intCntm].Y;
                         }
                     }
                     else
                     {
                         if (fblnDrawSeq[intCntm])
                         {
-                            pntDraw.X = pntYMin[intCntm].X;
-                            pntDraw.Y = pntYMin[intCntm].Y;
+                            pntDraw.X = pntYMax[intCntm].X;
+                            pntDraw.Y = pntYMax[intCntm].Y;
                         }
                         else
                         {
-                            pntDraw.X = pntYMax[intCntm].X;
-                            pntDraw.Y = pntYMax[intCntm].Y;
+                            pntDraw.X = pntYMin[intCntm].X;
+                            pntDraw.Y = pntYMin[intCntm].Y;
                         }
                     }
                 }
