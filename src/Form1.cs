@@ -74,10 +74,10 @@ namespace WindowsFormsApplication1
             // 9 pixels wide.
             int intCnt = 9;
             bool[] blnIti = new bool[intCnt];
-            Point[] pntXMin = new Point[intCnt]; ;
-            Point[] pntYMin = new Point[intCnt]; ;
-            Point[] pntXMax = new Point[intCnt]; ;
-            Point[] pntYMax = new Point[intCnt]; ;
+            Point[] pntXMin = new Point[intCnt];
+            Point[] pntYMin = new Point[intCnt];
+            Point[] pntXMax = new Point[intCnt];
+            Point[] pntYMax = new Point[intCnt];
 
             Bitmap bmpMoji = new Bitmap(WindowsFormsApplication1.Properties.Resources.白);
             // Every branch below replaces it.
@@ -116,8 +116,7 @@ namespace WindowsFormsApplication1
                 {
                     // Characters that are not in the list are drawn as one of four shapes picked
                     // at random.
-                    System.Random cRandom = new Random();
-                    switch (cRandom.Next(4))
+                    switch (new Random().Next(4))
                     {
                         case 0:
                             bmpMoji = new Bitmap(WindowsFormsApplication1.Properties.Resources.ばつ);
@@ -267,7 +266,7 @@ namespace WindowsFormsApplication1
                 if (blnIti[intCnti])
                     fbmpDrawMoji[intCnti].MakeTransparent(Color.White);
             }
-	        bmpMoji.Dispose();
+            bmpMoji.Dispose();
         }
 
         /// <summary>
@@ -446,13 +445,10 @@ namespace WindowsFormsApplication1
             RegistryKey key = Registry.CurrentUser.OpenSubKey(Class1.pstrRegKey, false);
             if (key != null)
             {
-                Object objDefText = key.GetValue(Class1.pstrRegItemText);
-                fstrText = (String)objDefText;
-                Object objDefInterval = key.GetValue(Class1.pstrRegItemInterval);
-                String strDefInterval = (String)objDefInterval;
+                fstrText = (String)key.GetValue(Class1.pstrRegItemText);
                 // The interval is stored as a string. A non-numeric value makes int.Parse throw
                 // here.
-                intInterval = int.Parse(strDefInterval);
+                intInterval = int.Parse((String)key.GetValue(Class1.pstrRegItemInterval));
                 key.Close();
             }
             // An empty text falls back to the default, because the last-character check below
@@ -476,22 +472,14 @@ namespace WindowsFormsApplication1
             // bitmap, so marks build up until a wipe covers them.
             Rectangle rectCapture = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
             fbmpScr = new Bitmap(rectCapture.Width, rectCapture.Height);
+            using (Graphics g = Graphics.FromImage(fbmpScr))
             {
-                Graphics g = Graphics.FromImage(fbmpScr);
-                try
-                {
-                    g.CopyFromScreen(
-                        rectCapture.X,
-                        rectCapture.Y,
-                        0, 0,
-                        rectCapture.Size,
-                        CopyPixelOperation.SourceCopy);
-                }
-                finally
-                {
-                    if (g != null)
-                        ((IDisposable)g).Dispose();
-                }
+                g.CopyFromScreen(
+                    rectCapture.X,
+                    rectCapture.Y,
+                    0, 0,
+                    rectCapture.Size,
+                    CopyPixelOperation.SourceCopy);
             }
 
             // Cell grid: rows per column come from the glyph height, and columns from the glyph
@@ -528,8 +516,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private Point GetDrawPoint(int getMojiCnt, int getLineCnt)
         {
-            Point pntDraw = new Point(this.ClientSize.Width - fbmpMoji[0].Width * (getLineCnt + 1), fbmpMoji[0].Height * getMojiCnt);
-            return pntDraw;
+            return new Point(this.ClientSize.Width - fbmpMoji[0].Width * (getLineCnt + 1), fbmpMoji[0].Height * getMojiCnt);
         }
 
         /// <summary>
@@ -766,8 +753,7 @@ namespace WindowsFormsApplication1
             // it with yet. After that, a jump of more than 10 px on either axis exits.
             if (!fpntMouseXY.IsEmpty)
             {
-                Point puntMove = new Point(e.X, e.Y);
-                if (Math.Abs(fpntMouseXY.X - puntMove.X) > 10 || Math.Abs(fpntMouseXY.Y - puntMove.Y) > 10)
+                if (Math.Abs(fpntMouseXY.X - e.X) > 10 || Math.Abs(fpntMouseXY.Y - e.Y) > 10)
                 {
                     Cursor.Show();
                     Application.Exit();
